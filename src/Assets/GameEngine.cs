@@ -164,38 +164,38 @@ public class GameEngine : MonoBehaviour
         pointer.piece.transform.position = new Vector3(-250,-150f,0f);
         B1_1 = change_color(B1_1,1,1);
         B1_1.onClick.AddListener(clickbutton1_1);
-        B1_1 = change_color(B1_2,1,2);
+        B1_2 = change_color(B1_2,1,2);
         B1_2.onClick.AddListener(clickbutton1_2);
-        B1_1 = change_color(B1_3,1,3);
+        B1_3 = change_color(B1_3,1,3);
         B1_3.onClick.AddListener(clickbutton1_3);
-        B1_1 = change_color(B1_4,1,4);
+        B1_4 = change_color(B1_4,1,4);
         B1_4.onClick.AddListener(clickbutton1_4);
 
-        B1_1 = change_color(B2_1,2,1);
+        B2_1 = change_color(B2_1,2,1);
         B2_1.onClick.AddListener(clickbutton2_1);
-        B1_1 = change_color(B2_2,2,2);
+        B2_2 = change_color(B2_2,2,2);
         B2_2.onClick.AddListener(clickbutton2_2);
-        B1_1 = change_color(B2_3,2,3);
+        B2_3 = change_color(B2_3,2,3);
         B2_3.onClick.AddListener(clickbutton2_3);
-        B1_1 = change_color(B2_4,2,4);
+        B2_4 = change_color(B2_4,2,4);
         B2_4.onClick.AddListener(clickbutton2_4);
 
-        B1_1 = change_color(B3_1,3,1);
+        B3_1 = change_color(B3_1,3,1);
         B3_1.onClick.AddListener(clickbutton3_1);
-        B1_1 = change_color(B3_2,3,2);
+        B3_2 = change_color(B3_2,3,2);
         B3_2.onClick.AddListener(clickbutton3_2);
-        B1_1 = change_color(B3_3,3,3);
+        B3_3 = change_color(B3_3,3,3);
         B3_3.onClick.AddListener(clickbutton3_3);
-        B1_1 = change_color(B3_4,3,4);
+        B3_4 = change_color(B3_4,3,4);
         B3_4.onClick.AddListener(clickbutton3_4);
 
-        B1_1 = change_color(B4_1,4,1);
+        B4_1 = change_color(B4_1,4,1);
         B4_1.onClick.AddListener(clickbutton4_1);
-        B1_1 = change_color(B4_2,4,2);
+        B4_2 = change_color(B4_2,4,2);
         B4_2.onClick.AddListener(clickbutton4_2);
-        B1_1 = change_color(B4_3,4,3);
+        B4_3 = change_color(B4_3,4,3);
         B4_3.onClick.AddListener(clickbutton4_3);
-        B1_1 = change_color(B4_4,4,4);
+        B4_4 = change_color(B4_4,4,4);
         B4_4.onClick.AddListener(clickbutton4_4);
 
         //first setting
