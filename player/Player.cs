@@ -177,6 +177,12 @@ public class Player
         return '?';
     }
 
+    // The move sounds in the scene: the copies of the sound prefab.
+    public static List<GameObject> SoundObjects()
+    {
+        return SceneManager.liveObjects.FindAll(gameObject => gameObject.GetComponent<destroymusicself>() != null);
+    }
+
     public string Screen()
     {
         string screen = "[" + sceneName + "]";
@@ -209,7 +215,6 @@ public class Player
         {
             screen += "\ncanvas: " + canvas.GetComponent<Text>().text;
         }
-        int sounds = SceneManager.liveObjects.FindAll(gameObject => gameObject.GetComponent<destroymusicself>() != null).Count;
-        return screen + "\nsounds: " + sounds + "\ncommands: X Y (column row, 1 to 4), restart, back";
+        return screen + "\nsounds: " + SoundObjects().Count + "\ncommands: X Y (column row, 1 to 4), restart, back";
     }
 }

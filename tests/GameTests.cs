@@ -1,6 +1,5 @@
 using System.Threading;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -51,11 +50,6 @@ public class GameTests
             Assert.Equal(name.StartsWith("Black") ? 1 : 4, cell.y);
             Assert.Equal(name[6], Player.Colour(player.buttons[cell.x + " " + cell.y]));
         }
-    }
-
-    static int Sounds()
-    {
-        return SceneManager.liveObjects.FindAll(gameObject => gameObject.GetComponent<destroymusicself>() != null).Count;
     }
 
     [Fact]
@@ -121,11 +115,11 @@ public class GameTests
     public void MoveSoundPlaysForOneSecond()
     {
         Player player = Play("start", "map 1", "1 1", "1 2");
-        Assert.Equal(1, Sounds());
-        Assert.Equal(At("Black_B"), Player.Cell(SceneManager.liveObjects.Find(gameObject => gameObject.GetComponent<destroymusicself>() != null)));
+        Assert.Single(Player.SoundObjects());
+        Assert.Equal(At("Black_B"), Player.Cell(Player.SoundObjects()[0]));
         Thread.Sleep(1100);
         player.Frame();
-        Assert.Equal(0, Sounds());
+        Assert.Empty(Player.SoundObjects());
     }
 
     [Fact]
